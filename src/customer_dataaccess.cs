@@ -15,9 +15,9 @@ namespace DataAccess
     {
         public ObservableCollection<customer> customers { get; set; } = new ObservableCollection<customer>();
         /// <summary>
-        /// Absolute path fixed at compile time; the constructor throws if this file is missing.
+        /// Read from the program's own folder; the constructor throws if this file is missing.
         /// </summary>
-        private string path = @"C:\Users\Belvotix\source\repos\DataAccess\Demo_DB_customers.csv";
+        private string path = Path.Combine(AppContext.BaseDirectory, "Demo_DB_customers.csv");
         public customer_dataaccess()
         {
             readcustomer();

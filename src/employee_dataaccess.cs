@@ -13,7 +13,7 @@ namespace DataAccess
     public class employee_dataaccess
     {
         public ObservableCollection<employee> employees { get; set; } = new ObservableCollection<employee>();
-        private string path = @"C:\Users\Belvotix\source\repos\DataAccess\DemoDBemployee.csv";
+        private string path = Path.Combine(AppContext.BaseDirectory, "DemoDBemployee.csv");
         public employee_dataaccess()
         {
             reademployees();

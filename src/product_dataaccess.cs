@@ -13,15 +13,14 @@ namespace DataAccess
     public class product_dataaccess
     {
         public ObservableCollection<product> products { get; set; } = new ObservableCollection<product>();
-        private string path = @"C:\Users\Belvotix\source\repos\DataAccess\Demo_Database_Products.csv";
+        private string path = Path.Combine(AppContext.BaseDirectory, "Demo_Database_Products.csv");
         
         public product_dataaccess()
         {
             readproducts();
         }
         /// <summary>
-        /// Each line holds ID;Name;Author;AvailableCOUNT;Price. The count is parsed as Int16, so
-        /// values above 32767 throw even though the property is int.
+        /// Each line holds ID;Name;Author;AvailableCOUNT;Price.
         /// </summary>
         void readproducts()
         {
@@ -38,7 +37,7 @@ namespace DataAccess
                         ID = Convert.ToInt32(z[0]),
                         Name = z[1],
                         Author = z[2],
-                        AvailableCOUNT = Convert.ToInt16(z[3]),
+                        AvailableCOUNT = Convert.ToInt32(z[3]),
                         Price = Convert.ToDecimal(z[4])
                     };
                     products.Add(zz);
