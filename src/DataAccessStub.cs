@@ -1,7 +1,7 @@
 namespace DataAccess
 {
     /// <summary>
-    /// Empty class with no members; nothing in the shown code uses it.
+    /// Empty class with no members; nothing in this library uses it.
     /// </summary>
     public class DataAccessStub
     {
